@@ -400,8 +400,8 @@ namespace torbetra.Utils
 
         /// <summary>
         /// True when nameDown's postfix begins with nameTop's postfix, so "x$1" is above "y$12".
-        /// Two names with no '$' count as in the tree. If only nameTop has no '$',
-        /// down.StartsWith(null) throws.
+        /// Two names with no '$' count as in the tree, and a nameTop with no '$' stands above every
+        /// name.
         /// </summary>
         public static bool InTree(string nameTop, string nameDown)
         {
@@ -409,6 +409,7 @@ namespace torbetra.Utils
             string down = GetNamePostfix(nameDown);
             if (down == null && top != null) return false;
             else if (down == null && top == null) return true;
+            else if (top == null) return true;
             else return down.StartsWith(top);
         }
 

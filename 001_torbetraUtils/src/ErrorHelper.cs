@@ -9,9 +9,10 @@ namespace torbetra.Utils
         /// </summary>
         public static void Show(Exception ex)
         {
-            // The dialog is modal, so the caller is blocked until the user closes it.
-            ErrorForm form = new ErrorForm(ex);
-            form.ShowDialog();
+            // The dialog is modal, so the caller is blocked until the user closes it; a modal form
+            // is not disposed on close, so it is disposed here.
+            using (ErrorForm form = new ErrorForm(ex))
+                form.ShowDialog();
         }
     }
 }

@@ -25,18 +25,18 @@ namespace torbetra.Utils
             {
                 Match m = Regex.Match(sCode, @"^(?<index>\d{2,3}).*", RegexOptions.IgnoreCase);
                 sPrefix = m.Groups["index"].ToString();
-                int beginIndex = sPrefix.Length;
+                int prefixLength = sPrefix.Length;
                 // The loop stops at two characters because every plain numeric key has at least
                 // two digits.
-                while (beginIndex >= 2)
+                while (prefixLength >= 2)
                 {
-                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, beginIndex)))
+                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
                     {
-                        sPrefix = sPrefix.Substring(0, beginIndex);
+                        sPrefix = sPrefix.Substring(0, prefixLength);
                         break;
                     }
                     // Once even the two-character prefix is missing, the code has no known unit.
-                    if(beginIndex > 2) beginIndex--;
+                    if(prefixLength > 2) prefixLength--;
                     else{
                        return "";
                     }
@@ -48,17 +48,17 @@ namespace torbetra.Utils
                 // For "С59-117" the key "C59-117" is missing, and so is "C59-11"... no wait: the
                 // loop tries "C59-117", then "C59-11" matches.
                 sPrefix = "C" + m.Groups["index"].ToString();
-                int beginIndex = sPrefix.Length;
+                int prefixLength = sPrefix.Length;
                 // Three characters is the shortest key tried here, so "C59" is tried; the table
                 // has no such key, so the code then falls through to an empty string.
-                while (beginIndex >= 3)
+                while (prefixLength >= 3)
                 {
-                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, beginIndex)))
+                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
                     {
-                        sPrefix = sPrefix.Substring(0, beginIndex);
+                        sPrefix = sPrefix.Substring(0, prefixLength);
                         break;
                     }
-                    if (beginIndex > 3) beginIndex--;
+                    if (prefixLength > 3) prefixLength--;
                     else
                     {
                         return "";
@@ -74,15 +74,15 @@ namespace torbetra.Utils
                 Match m = Regex.Match(sCode, @"^[TТ][СC](?<index>59\-\d{1,2}).*", RegexOptions.IgnoreCase);
                 // The key is always built with Latin "TC", whatever letters the input used.
                 sPrefix = "TC" + m.Groups["index"].ToString();
-                int beginIndex = sPrefix.Length;
-                while (beginIndex >= 3)
+                int prefixLength = sPrefix.Length;
+                while (prefixLength >= 3)
                 {
-                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, beginIndex)))
+                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
                     {
-                        sPrefix = sPrefix.Substring(0, beginIndex);
+                        sPrefix = sPrefix.Substring(0, prefixLength);
                         break;
                     }
-                    if (beginIndex > 3) beginIndex--;
+                    if (prefixLength > 3) prefixLength--;
                     else
                     {
                         return "";
@@ -93,20 +93,20 @@ namespace torbetra.Utils
             {
                 Match m = Regex.Match(sCode, @"^[TТ](?<index>\d{1,3}\-\d{1,3}).*", RegexOptions.IgnoreCase);
                 sPrefix = "T" + m.Groups["index"].ToString();
-                int beginIndex = sPrefix.Length;
+                int prefixLength = sPrefix.Length;
                 // A key of two characters such as "T1" is the top-level regional unit. A sub-code
                 // with no key of its own falls back to it; for "T199" the loop tries "T199",
                 // "T19", then "T1".
-                while (beginIndex >= 2)
+                while (prefixLength >= 2)
                 {
-                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, beginIndex)))
+                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
                     {
-                        sPrefix = sPrefix.Substring(0, beginIndex);
+                        sPrefix = sPrefix.Substring(0, prefixLength);
                         break;
                     }
                     // The prefix shrinks one character at a time, so a partial dash form such as
                     // "T128-" is also tried on the way down.
-                    if (beginIndex > 2) beginIndex--;
+                    if (prefixLength > 2) prefixLength--;
                     else
                     {
                         return "";
@@ -117,15 +117,15 @@ namespace torbetra.Utils
             {
                 Match m = Regex.Match(sCode, @"^[TТ](?<index>\d{1,3}).*", RegexOptions.IgnoreCase);
                 sPrefix = "T" + m.Groups["index"].ToString();
-                int beginIndex = sPrefix.Length;
-                while (beginIndex >= 2)
+                int prefixLength = sPrefix.Length;
+                while (prefixLength >= 2)
                 {
-                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, beginIndex)))
+                    if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
                     {
-                        sPrefix = sPrefix.Substring(0, beginIndex);
+                        sPrefix = sPrefix.Substring(0, prefixLength);
                         break;
                     }
-                    if (beginIndex > 2) beginIndex--;
+                    if (prefixLength > 2) prefixLength--;
                     else
                     {
                         return "";

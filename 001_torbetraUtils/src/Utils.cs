@@ -67,10 +67,9 @@ namespace torbetra.Utils
             }
             else if (Regex.IsMatch(sCode, @"^[TТ][СC](59\-\d{1,2}).*", RegexOptions.IgnoreCase))
             {
-                StringBuilder sb = new StringBuilder(sCode);
                 // Cyrillic С and Т are replaced with Latin letters before matching, so the two
                 // spellings give the same result.
-                sCode = sb.Replace("С", "C").Replace("Т", "T").ToString();
+                sCode = new StringBuilder(sCode).Replace("С", "C").Replace("Т", "T").ToString();
                 Match m = Regex.Match(sCode, @"^[TТ][СC](?<index>59\-\d{1,2}).*", RegexOptions.IgnoreCase);
                 // The key is always built with Latin "TC", whatever letters the input used.
                 sPrefix = "TC" + m.Groups["index"].ToString();
@@ -139,12 +138,10 @@ namespace torbetra.Utils
             // Even when a branch's loop ends without finding a key, sPrefix still holds a value.
             // If that value is missing from the table, the lookup throws and the code returns an
             // empty string.
-            string division = null;
             try
             {
-                division = dictPrefixes[sPrefix];
                 // Table values are trimmed, so stray spaces in a name never reach the caller.
-                return division.Trim();
+                return dictPrefixes[sPrefix].Trim();
             }
             catch (KeyNotFoundException)
             {

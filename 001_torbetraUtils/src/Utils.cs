@@ -45,8 +45,8 @@ namespace torbetra.Utils
             else if (Regex.IsMatch(sCode, @"^[СC](59\-\d{1,2}).*", RegexOptions.IgnoreCase))
             {
                 Match m = Regex.Match(sCode, @"^[СC](?<index>59\-\d{1,2}).*", RegexOptions.IgnoreCase);
-                // For "С59-117" the key "C59-117" is missing, and so is "C59-11"... no wait: the
-                // loop tries "C59-117", then "C59-11" matches.
+                // At most two digits are taken after the dash, so for "С59-117" the key "C59-11"
+                // matches.
                 sPrefix = "C" + m.Groups["index"].ToString();
                 int prefixLength = sPrefix.Length;
                 // Three characters is the shortest key tried here, so "C59" is tried; the table
@@ -94,8 +94,8 @@ namespace torbetra.Utils
                 sPrefix = "T" + m.Groups["index"].ToString();
                 int prefixLength = sPrefix.Length;
                 // A key of two characters such as "T1" is the top-level regional unit. A sub-code
-                // with no key of its own falls back to it; for "T199" the loop tries "T199",
-                // "T19", then "T1".
+                // with no key of its own falls back to it; for "T199-5" the loop tries "T199-5",
+                // "T199-", "T199", "T19", then "T1".
                 while (prefixLength >= 2)
                 {
                     if (dictPrefixes.ContainsKey(sPrefix.Substring(0, prefixLength)))
